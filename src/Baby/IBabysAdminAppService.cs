@@ -1,7 +1,6 @@
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.Application.Services;
 using Volo.Abp.Content;
-using Volo.Abp.Data;
 using QuaviNia.XTime.Family.Baby.Admin.Dtos;
 using System;
 using System.Threading.Tasks;

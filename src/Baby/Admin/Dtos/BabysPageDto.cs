@@ -7,8 +7,7 @@ namespace QuaviNia.XTime.Family.Baby.Admin.Dtos
 {
     /// <summary>
     /// Admin list row, identical in shape to the app list row. It carries place names without ids
-    /// and no contact phone, heights or care person. BabyBirthWeight is an int here but a double in
-    /// the detail types, so fractional weights are lost in list output. BirthDays adds to
+    /// and no contact phone, heights or care person. BirthDays adds to
     /// BirthWeeks; for example 40 weeks 2 days is BirthWeeks 40, BirthDays 2.
     /// </summary>
     [Serializable]
@@ -37,7 +36,7 @@ namespace QuaviNia.XTime.Family.Baby.Admin.Dtos
         /// <summary>
         /// 宝宝体重
         /// </summary>
-        public int BabyBirthWeight { get; set; }
+        public double BabyBirthWeight { get; set; }
         /// <summary>
         /// 出生时周数
         /// </summary>

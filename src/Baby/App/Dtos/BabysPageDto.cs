@@ -7,8 +7,7 @@ namespace QuaviNia.XTime.Family.Baby.App.Dtos
 {
     /// <summary>
     /// Row shape for paged lists in the app. It returns birthplace names but not ids, and has no
-    /// contact phone, parent heights or care person. BabyBirthWeight is an int here, while the
-    /// detail and create types use double, so the fractional part is not carried in list rows.
+    /// contact phone, parent heights or care person.
     /// BirthDays is counted on top of BirthWeeks, as in the detail types; for example 38 weeks and
     /// 3 days is sent as BirthWeeks 38, BirthDays 3.
     /// </summary>
@@ -38,7 +37,7 @@ namespace QuaviNia.XTime.Family.Baby.App.Dtos
         /// <summary>
         /// 宝宝体重
         /// </summary>
-        public int BabyBirthWeight { get; set; }
+        public double BabyBirthWeight { get; set; }
         /// <summary>
         /// 出生时周数
         /// </summary>
