@@ -8,6 +8,9 @@ using Xunit;
 
 namespace QuaviNia.XTime.Family.Tests
 {
+    /// <summary>
+    /// The permission trees that the contracts module defines when the application starts.
+    /// </summary>
     public class PermissionTests
     {
         [Fact]
