@@ -15,9 +15,10 @@ namespace QuaviNia.XTime.Family
     public class FamilyHttpApiHostModule : AbpModule
     {
         /// <summary>
-        /// Stores a date as its yyyyMMdd number, and an unset date as 0.
+        /// Stores a date as its yyyyMMdd number, and an unset date as 0. Mapster's settings are
+        /// global, so the rule is set once for the process.
         /// </summary>
-        public override void ConfigureServices(ServiceConfigurationContext context)
+        static FamilyHttpApiHostModule()
         {
             TypeAdapterConfig<DateOnly, int>.NewConfig()
                 .MapWith(date => date == default ? 0 : date.Year * 10000 + date.Month * 100 + date.Day);

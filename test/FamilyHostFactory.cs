@@ -3,10 +3,6 @@ using System.IO;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Data.Sqlite;
-using Xunit;
-
-// The hosts of one process share Mapster's global settings, which each host start writes to.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace QuaviNia.XTime.Family.Tests
 {
