@@ -43,7 +43,7 @@ namespace QuaviNia.XTime.Family.Baby.Dtos
         /// 宝宝生日 0：未知  20230713：计划怀孕  1166666666666：孕妇本人
         /// </summary>
         [DisplayName("BabysBirthday")]
-        public int Birthday { get; set; }
+        public long Birthday { get; set; }
         /// <summary>
         /// 父母人名用于联系方式
         /// </summary>
